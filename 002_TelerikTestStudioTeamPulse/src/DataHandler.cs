@@ -72,10 +72,8 @@ namespace Telerik.TestStudio.TeamPulse
         {
             try
             {
-                // An empty serverUrl makes this index -1 and throws, which the UriFormatException
-                // handler does not catch.
                 StringBuilder builder = new StringBuilder(serverUrl);
-                if (builder[builder.Length - 1] != '/')
+                if (builder.Length == 0 || builder[builder.Length - 1] != '/')
                     builder.Append('/');
 
                 if (!serverUrl.Contains(serviceUrl))
@@ -291,6 +289,8 @@ namespace Telerik.TestStudio.TeamPulse
                         if (string.IsNullOrEmpty(authenticationCookie))
                             Error = "Invalid credentials!";
                     }
+                    // Closing frees the connection, which later sign-ins to the same server wait for.
+                    response.Close();
                 }
             }
             catch(System.Exception)

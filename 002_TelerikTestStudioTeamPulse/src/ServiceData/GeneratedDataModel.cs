@@ -1580,4 +1580,267 @@ namespace Telerik.TestStudio.TeamPulse.ServiceData
 
         #endregion Factory Method 
     }
+
+
+
+    /// <summary>
+    /// There are no comments for StoryAcceptanceCriteria in the schema.
+    /// </summary>
+    [DataServiceKey("StoryAcceptanceCriteriaID")]
+    public class StoryAcceptanceCriteria
+    {
+        #region Primitive Properties
+
+        /// <summary>
+        /// There are no comments for Property StoryAcceptanceCriteriaID in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public int StoryAcceptanceCriteriaID
+        {
+            get
+            {
+                return this._StoryAcceptanceCriteriaID;
+            }
+            set
+            {
+                this._StoryAcceptanceCriteriaID = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private int _StoryAcceptanceCriteriaID;
+
+        /// <summary>
+        /// There are no comments for Property ProjectID in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public int ProjectID
+        {
+            get
+            {
+                return this._ProjectID;
+            }
+            set
+            {
+                this._ProjectID = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private int _ProjectID;
+
+        /// <summary>
+        /// There are no comments for Property Title in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public string Title
+        {
+            get
+            {
+                return this._Title;
+            }
+            set
+            {
+                this._Title = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private string _Title;
+
+        /// <summary>
+        /// There are no comments for Property Description in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public string Description
+        {
+            get
+            {
+                return this._Description;
+            }
+            set
+            {
+                this._Description = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private string _Description;
+
+        /// <summary>
+        /// There are no comments for Property CreatedBy in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public string CreatedBy
+        {
+            get
+            {
+                return this._CreatedBy;
+            }
+            set
+            {
+                this._CreatedBy = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private string _CreatedBy;
+
+        /// <summary>
+        /// There are no comments for Property CreatedDateUtc in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public global::System.DateTime CreatedDateUtc
+        {
+            get
+            {
+                return this._CreatedDateUtc;
+            }
+            set
+            {
+                this._CreatedDateUtc = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private global::System.DateTime _CreatedDateUtc;
+
+        #endregion Primitive Properties
+
+        #region Navigation Properties
+
+        /// <summary>
+        /// There are no comments for Story in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public Story Story
+        {
+            get
+            {
+                return this._Story;
+            }
+            set
+            {
+                this._Story = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private Story _Story;
+
+        #endregion
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for Story in the schema.
+    /// </summary>
+    [DataServiceKey("StoryID")]
+    public class Story
+    {
+        #region Primitive Properties
+
+        /// <summary>
+        /// There are no comments for Property StoryID in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public int StoryID
+        {
+            get
+            {
+                return this._StoryID;
+            }
+            set
+            {
+                this._StoryID = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private int _StoryID;
+
+        /// <summary>
+        /// There are no comments for Property Name in the schema.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public string Name
+        {
+            get
+            {
+                return this._Name;
+            }
+            set
+            {
+                this._Name = value;
+            }
+        }
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        private string _Name;
+
+        #endregion Primitive Properties
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for Project in the schema.
+    /// </summary>
+    public class Project
+    {
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for Area in the schema.
+    /// </summary>
+    public class Area
+    {
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for Iteration in the schema.
+    /// </summary>
+    public class Iteration
+    {
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for User in the schema.
+    /// </summary>
+    public class User
+    {
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for ProblemAcceptanceCriteria in the schema.
+    /// </summary>
+    public class ProblemAcceptanceCriteria
+    {
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for ProblemStory in the schema.
+    /// </summary>
+    public class ProblemStory
+    {
+    }
+
+
+
+    /// <summary>
+    /// There are no comments for TitanDataContext in the schema.
+    /// </summary>
+    public partial class TitanDataContext : global::System.Data.Services.Client.DataServiceContext
+    {
+        /// <summary>
+        /// Initialize a new TitanDataContext object.
+        /// </summary>
+        [GeneratedCode("System.Data.Services.Design", "1.0.0")]
+        public TitanDataContext(global::System.Uri serviceRoot) : 
+                base(serviceRoot)
+        {
+        }
+    }
 }
