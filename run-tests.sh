@@ -6,11 +6,14 @@ cd "$(dirname "$0")"
 dotnet build TestStudio.slnx -nologo -v quiet
 mkdir -p bin
 python3 stubs/teampulse_server.py stubs/teampulse_data.json 8090 2> bin/teampulse_server.log &
+python3 stubs/site_server.py 8091 testuser '<password>' 2> bin/site_server.log &
 trap 'kill $(jobs -p) 2> /dev/null' EXIT
-for port in 8090; do
+for port in 8090 8091; do
     for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/$port) 2> /dev/null && break; sleep 0.2; done
 done
 set +e
 status=0
 nunit-console 002_TelerikTestStudioTeamPulse/tests/bin/Debug/net48/TeamPulseTests.dll -nologo -labels -noresult || status=1
+# The public site that SampleWebAiiTest opens is reached through the site stand-in as a proxy.
+http_proxy=http://127.0.0.1:8091 nunit-console 001_TestStudioProject1/bin/Debug/net48/TestStudioProject1.dll -nologo -labels -noresult || status=1
 exit $status
