@@ -18,7 +18,7 @@ from urllib.parse import unquote, urlsplit
 from xml.sax.saxutils import escape
 
 DATA = json.load(open(sys.argv[1], encoding="utf-8"))
-SESSIONS = {}
+SESSIONS = set()
 SERVICE = "/Services/DataService.svc/"
 D = "http://schemas.microsoft.com/ado/2007/08/dataservices"
 TOKEN = re.compile(r"\s*(?:'((?:[^']|'')*)'|(\d+)|([A-Za-z_]\w*)|([(),]))")
@@ -144,10 +144,10 @@ class Handler(BaseHTTPRequestHandler):
         auth = self.headers.get("Authorization", "")
         name, _, password = (base64.b64decode(auth[6:]).decode("utf-8", "replace")
                              if auth.startswith("Basic ") else "").partition(":")
-        if users.get(name) is None or users.get(name) != password:
+        if users.get(name) != password:
             return self.answer(401, "Sign-in failed.", headers=[("WWW-Authenticate", 'Basic realm="%s"' % realm)])
         token = secrets.token_hex(16)
-        SESSIONS[token] = name
+        SESSIONS.add(token)
         self.answer(status, body, "application/json" if status == 200 else "text/html",
                     [("Set-Cookie", ".ASPXAUTH=%s; path=/; HttpOnly" % token), ("Location", "/0")])
 
