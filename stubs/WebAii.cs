@@ -1,7 +1,7 @@
 // Stand-in for the web-test framework that 001_TestStudioProject1 is written against, with only the
 // members that project calls. Its browser is headless: pages come over HttpWebRequest with a cookie
 // container (so http_proxy applies) and are parsed by HtmlAgilityPack. It finds elements, types into
-// inputs, follows links and posts forms for real, and loads each answer before a call returns.
+// inputs, follows links and posts forms for real; a click that does not wait loads in the background.
 // Scrolling and hovering belong to a renderer: here they only require the element to be there.
 using System;
 using System.Collections.Generic;
@@ -372,16 +372,25 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
         }
 
         /// <summary>
-        /// A link is followed, a button posts its form. The headless browser loads the answer
-        /// before it returns, so waitForPageLoad changes nothing here.
+        /// A link is followed, a button posts its form. Without waitForPageLoad the call returns at
+        /// once and the page stays as it is until the answer has been loaded in the background.
         /// </summary>
         public void Click(bool waitForPageLoad)
         {
             HtmlNode element = Element;
+            Action load = () => { };
             if (element.Name == "a")
-                Find.Browser.NavigateTo(HtmlEntity.DeEntitize(element.GetAttributeValue("href", "")));
+                load = () => Find.Browser.NavigateTo(HtmlEntity.DeEntitize(element.GetAttributeValue("href", "")));
             else if (element.Ancestors("form").Any())
-                Find.Browser.Submit(element);
+                load = () => Find.Browser.Submit(element);
+            if (waitForPageLoad)
+                load();
+            else
+                ThreadPool.QueueUserWorkItem(state =>
+                {
+                    try { load(); }
+                    catch (WebException e) { Find.Browser.Log("Click failed: " + e.Message); }
+                });
         }
 
         public void ScrollToVisible(ScrollToVisibleType type)

@@ -92,12 +92,12 @@ namespace TestStudioProject1
             this.Pages.AskMartyLogin.ContentLogin1UserNameText.Text = "testuser";
             this.Pages.AskMartyLogin.ContentLogin1PasswordPassword.Wait.ForExists(10000);
             this.Pages.AskMartyLogin.ContentLogin1PasswordPassword.Text = "<password>";
-            // Click(false) does not wait for the postback to finish, so the next lookup relies on
-            // Find and the page wrapper rather than on this call having completed the navigation.
-            this.Pages.AskMartyLogin.ContentLogin1LoginButtonSubmit.Click(false);
+            // Click() waits for the postback to finish, so the next lookup runs on the app list
+            // page and not on the login page.
+            this.Pages.AskMartyLogin.ContentLogin1LoginButtonSubmit.Click();
             // Hyperlink1_0 is the first entry the app list renders; if the test account's list
             // order changes, a different application is opened.
-            this.Pages.AskMartyHome.ContentListAppsHyperLink10Link.Click(false);
+            this.Pages.AskMartyHome.ContentListAppsHyperLink10Link.Click();
             // The span is matched by its text content "Analysis", so renaming that menu caption
             // breaks this lookup even if the id-based menu still works.
             HtmlSpan AnalysisSpan = this.Pages.AskMarty22012.AnalysisSpan;
@@ -110,10 +110,10 @@ namespace TestStudioProject1
             // ListItem here is the AskMarty2AnalysisPage entry, menu li index 17, not the li:10
             // item of the same name on AskMarty22012Page.
             this.Pages.AskMarty2Analysis.ListItem.Navigate();
-            this.Pages.AskMarty2PFFSAnalysis.MainCopyBtnMapButton.Click(false);
+            this.Pages.AskMarty2PFFSAnalysis.MainCopyBtnMapButton.Click();
             HtmlImage MainCopyImgMapImage = this.Pages.AskMarty2PFFSAnalysis.MainCopyImgMapImage;
-            // IsVisible checks rendering state, not that the image loaded; the map button was
-            // clicked without waiting, so this can run before the image appears.
+            // IsVisible checks rendering state, not that the image loaded; the map click waited
+            // for the postback, so this runs on the page that shows the map.
             Assert.IsTrue(MainCopyImgMapImage.IsVisible());
             // The export click does not wait and nothing asserts its result, so this test only
             // proves the button could be clicked.
