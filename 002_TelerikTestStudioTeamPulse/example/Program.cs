@@ -42,17 +42,20 @@ namespace Telerik.TestStudio.TeamPulse.Example
             {
                 Console.WriteLine("Project {0}: {1}", project.ProjectID, project.Name);
                 done.Reset();
+                bool failed = false;
                 handler.GetAllStoryAcceptanceCriteriasAsynch(list =>
                 {
-                    foreach (IStoryAcceptanceCriteria criteria in list)
+                    // A null list: the query failed and DataHandler has shown its error dialog.
+                    failed = list == null;
+                    foreach (IStoryAcceptanceCriteria criteria in list ?? new ObservableCollection<IStoryAcceptanceCriteria>())
                     {
                         Console.WriteLine("  Story {0} ({1}): criteria {2} \"{3}\" by {4} on {5:yyyy-MM-dd HH:mm}",
                             criteria.StoryName, criteria.StoryID, criteria.Id, criteria.Title, criteria.CreatedBy, criteria.Date);
                     }
                     done.Set();
                 }, project.ProjectID);
-                // On failure DataHandler shows its error dialog and calls back no more.
-                if (!done.WaitOne(TimeSpan.FromSeconds(30)))
+                done.WaitOne();
+                if (failed)
                     return 1;
             }
             return 0;

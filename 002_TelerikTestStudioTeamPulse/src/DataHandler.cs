@@ -213,11 +213,19 @@ namespace Telerik.TestStudio.TeamPulse
                     {
                         TraceInfo.TraceException(se, "Getting StoryAcceptanceCriteria failed");
                         MessageBoxes.ShowErrorDialog("Cannot connect to this version of TeamPulse!");
+                        if (callBack != null)
+                        {
+                            callBack(null);
+                        }
                     }
                     catch (Exception ex)
                     {
                         TraceInfo.TraceException(ex, "Getting StoryAcceptanceCriteria failed");
                         MessageBoxes.ShowErrorDialog(ex.Message);
+                        if (callBack != null)
+                        {
+                            callBack(null);
+                        }
                     }
 
                 }
