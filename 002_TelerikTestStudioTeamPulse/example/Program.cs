@@ -42,21 +42,18 @@ namespace Telerik.TestStudio.TeamPulse.Example
             {
                 Console.WriteLine("Project {0}: {1}", project.ProjectID, project.Name);
                 done.Reset();
-                bool failed = false;
-                handler.GetAllStoryAcceptanceCriteriasAsynch(list =>
-                {
-                    // A null list: the query failed and DataHandler has shown its error dialog.
-                    failed = list == null;
-                    foreach (IStoryAcceptanceCriteria criteria in list ?? new ObservableCollection<IStoryAcceptanceCriteria>())
-                    {
-                        Console.WriteLine("  Story {0} ({1}): criteria {2} \"{3}\" by {4} on {5:yyyy-MM-dd HH:mm}",
-                            criteria.StoryName, criteria.StoryID, criteria.Id, criteria.Title, criteria.CreatedBy, criteria.Date);
-                    }
-                    done.Set();
-                }, project.ProjectID);
+                ObservableCollection<IStoryAcceptanceCriteria> criterias = null;
+                handler.GetAllStoryAcceptanceCriteriasAsynch(list => { criterias = list; done.Set(); }, project.ProjectID);
                 done.WaitOne();
-                if (failed)
+                // A null list: the query failed and DataHandler has shown its error dialog.
+                if (criterias == null)
                     return 1;
+
+                foreach (IStoryAcceptanceCriteria criteria in criterias)
+                {
+                    Console.WriteLine("  Story {0} ({1}): criteria {2} \"{3}\" by {4} on {5:yyyy-MM-dd HH:mm}",
+                        criteria.StoryName, criteria.StoryID, criteria.Id, criteria.Title, criteria.CreatedBy, criteria.Date);
+                }
             }
             return 0;
         }
