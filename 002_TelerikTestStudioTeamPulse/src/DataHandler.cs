@@ -37,7 +37,7 @@ namespace Telerik.TestStudio.TeamPulse
         /// Starts false so the first sign-in goes to the WinLogin page; it is set once that request
         /// throws, and never reset.
         /// </summary>
-        private bool useWndAuth = false;
+        private bool useJsonAuth = false;
 
         #endregion
 
@@ -303,11 +303,11 @@ namespace Telerik.TestStudio.TeamPulse
             }
             catch(System.Exception)
             {
-                // One retry against the JSON login endpoint; useWndAuth stops further recursion if
+                // One retry against the JSON login endpoint; useJsonAuth stops further recursion if
                 // that also fails.
-                if (!useWndAuth)
+                if (!useJsonAuth)
                 {
-                    useWndAuth = true;
+                    useJsonAuth = true;
                    GetWindowsCredsAuthCookie();
                 }
             }
@@ -319,7 +319,7 @@ namespace Telerik.TestStudio.TeamPulse
         {
             string authUrl;
 
-            if (!useWndAuth)
+            if (!useJsonAuth)
             {
                 authUrl = String.Format("{0}://{1}:{2}", this.currentUri.Scheme, this.currentUri.Host,
                     this.currentUri.Port).TrimEnd(new Char[] { ':' }) +
