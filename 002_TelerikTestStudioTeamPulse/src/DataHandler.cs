@@ -257,8 +257,7 @@ namespace Telerik.TestStudio.TeamPulse
       
         void dataContext_SendingRequest(object sender, SendingRequestEventArgs e)
         {
-            string auth = string.Empty;
-            auth = GetWindowsCredsAuthCookie();
+            string auth = GetWindowsCredsAuthCookie();
 
             // On a failed sign-in auth is null or empty and the request still goes out with that
             // header.
@@ -274,7 +273,7 @@ namespace Telerik.TestStudio.TeamPulse
                 {
                     WebRequest authRequest = CreateWindowsCredsAuthRequest();
 
-                    HttpWebResponse response = (HttpWebResponse)authRequest.GetResponse();
+                    WebResponse response = authRequest.GetResponse();
                     if (response.Headers[HttpResponseHeader.SetCookie] != null)
                     {
                         string[] setCookies = response.Headers[HttpResponseHeader.SetCookie].Split(new char[] { 
