@@ -13,7 +13,7 @@ for port in 8090 8091; do
 done
 set +e
 status=0
-nunit-console 002_TelerikTestStudioTeamPulse/tests/bin/Debug/net48/TeamPulseTests.dll -nologo -labels -noresult || status=1
+nunit-console Telerik.TestStudio.TeamPulse/tests/bin/Debug/net48/TeamPulseTests.dll -nologo -labels -noresult || status=1
 # The public site that SampleWebAiiTest opens is reached through the site stand-in as a proxy.
-http_proxy=http://127.0.0.1:8091 nunit-console 001_TestStudioProject1/bin/Debug/net48/TestStudioProject1.dll -nologo -labels -noresult || status=1
+http_proxy=http://127.0.0.1:8091 nunit-console TestStudioProject1/bin/Debug/net48/TestStudioProject1.dll -nologo -labels -noresult || status=1
 exit $status

@@ -1,4 +1,4 @@
-// Stand-in for the host program's types that 002_TelerikTestStudioTeamPulse is built against:
+// Stand-in for the host program's types that Telerik.TestStudio.TeamPulse is built against:
 // the host's trace and error dialog write their text to the console, the interfaces hold the
 // members that the MirrorTypes implement.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the web-test framework that 001_TestStudioProject1 is written against, with only the
+// Stand-in for the web-test framework that TestStudioProject1 is written against, with only the
 // members that project calls. Its browser is headless: pages come over HttpWebRequest with a cookie
 // container (so http_proxy applies) and are parsed by HtmlAgilityPack. It finds elements, types into
 // inputs, follows links and posts forms for real; a click that does not wait loads in the background.

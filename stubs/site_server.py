@@ -1,4 +1,4 @@
-"""Stand-in for the web sites that 001_TestStudioProject1's tests open: the AskMarty portal and the
+"""Stand-in for the web sites that TestStudioProject1's tests open: the AskMarty portal and the
 public site whose search SampleWebAiiTest uses.
 
 Usage: python3 site_server.py PORT USER PASSWORD   (listens on 127.0.0.1)
